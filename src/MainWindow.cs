@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 namespace App
@@ -8,11 +9,39 @@ namespace App
 		public static Keys[] fc = Enumerable.Range((int)Keys.A, 26).Select(i => (Keys)i).ToArray();
 		public static string[] fd = fc.Select(k => k.ToString()).ToArray();
 		private RichTextBox editorBox;
+		private MenuStrip menuStrip;
+		private PreferencesForm preferences = new PreferencesForm();
 		public MainWindow()
 		{
+			preferences.Entries = new ArrayList();
 			editorBox = new RichTextBox();
 			editorBox.Dock = DockStyle.Fill;
+			menuStrip = new MenuStrip();
+			menuStrip.Items.Add(StringDecoder.DecodeString("&Preferences"), null, PreferencesMenuItemClick);
 			Controls.Add(editorBox);
+			Controls.Add(menuStrip);
+			MainMenuStrip = menuStrip;
+		}
+		private void PreferencesMenuItemClick(object sender, EventArgs e)
+		{
+			using (PreferencesForm form = new PreferencesForm())
+			{
+				CopyPreferences(preferences, form);
+				form.ShowDialog(this);
+				if (form.Changed) CopyPreferences(form, preferences);
+			}
+		}
+		private static void CopyPreferences(PreferencesForm from, PreferencesForm to)
+		{
+			to.PlaySounds = from.PlaySounds;
+			to.ShowIcons = from.ShowIcons;
+			to.AutoSave = from.AutoSave;
+			to.Precision = from.Precision;
+			to.Width = from.Width;
+			to.Height = from.Height;
+			to.Entries = from.Entries;
+			to.PrimaryKey = from.PrimaryKey;
+			to.SecondaryKey = from.SecondaryKey;
 		}
 		public static int fu(Keys key)
 		{
