@@ -16,8 +16,10 @@ namespace App
 			preferences.Entries = new ArrayList();
 			editorBox = new RichTextBox();
 			editorBox.Dock = DockStyle.Fill;
+			editorBox.HideSelection = false;
 			menuStrip = new MenuStrip();
 			menuStrip.Items.Add(StringDecoder.DecodeString("&Preferences"), null, PreferencesMenuItemClick);
+			menuStrip.Items.Add(StringDecoder.DecodeString("&Find"), null, FindMenuItemClick);
 			Controls.Add(editorBox);
 			Controls.Add(menuStrip);
 			MainMenuStrip = menuStrip;
@@ -30,6 +32,12 @@ namespace App
 				form.ShowDialog(this);
 				if (form.Changed) CopyPreferences(form, preferences);
 			}
+		}
+		private void FindMenuItemClick(object sender, EventArgs e)
+		{
+			SearchDialog dialog = new SearchDialog();
+			dialog.EditorBox = editorBox;
+			dialog.Show(this);
 		}
 		private static void CopyPreferences(PreferencesForm from, PreferencesForm to)
 		{
