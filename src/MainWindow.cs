@@ -10,6 +10,7 @@ namespace App
 		public static string[] fd = fc.Select(k => k.ToString()).ToArray();
 		private RichTextBox editorBox;
 		private MenuStrip menuStrip;
+		// Holds the preferences between dialogs; never shown, it starts from the form's own defaults.
 		private PreferencesForm preferences = new PreferencesForm();
 		public MainWindow()
 		{
