@@ -6,8 +6,8 @@ namespace App
 {
 	public class MainWindow : Form
 	{
-		public static Keys[] fc = Enumerable.Range((int)Keys.A, 26).Select(i => (Keys)i).ToArray();
-		public static string[] fd = fc.Select(k => k.ToString()).ToArray();
+		public static Keys[] KeyChoices = Enumerable.Range((int)Keys.A, 26).Select(i => (Keys)i).ToArray();
+		public static string[] KeyChoiceNames = KeyChoices.Select(k => k.ToString()).ToArray();
 		private RichTextBox editorBox;
 		private MenuStrip menuStrip;
 		// Holds the preferences between dialogs; never shown, it starts from the form's own defaults.
@@ -52,9 +52,9 @@ namespace App
 			to.PrimaryKey = from.PrimaryKey;
 			to.SecondaryKey = from.SecondaryKey;
 		}
-		public static int fu(Keys key)
+		public static int IndexOfKeyChoice(Keys key)
 		{
-			return Array.IndexOf(fc, key);
+			return Array.IndexOf(KeyChoices, key);
 		}
 	}
 }

@@ -63,10 +63,10 @@ namespace App
 			widthUpDown.Value = (decimal)Width;
 			heightUpDown.Value = (decimal)Height;
 			for (int i = 0; i < Entries.Count; i++) entriesListBox.Items.Add((string)Entries[i]);
-			for (int i = 0; i < MainWindow.fd.Length; i++) primaryKeyComboBox.Items.Add(MainWindow.fd[i]);
-			primaryKeyComboBox.SelectedIndex = MainWindow.fu(PrimaryKey);
-			for (int i = 0; i < MainWindow.fd.Length; i++) secondaryKeyComboBox.Items.Add(MainWindow.fd[i]);
-			secondaryKeyComboBox.SelectedIndex = MainWindow.fu(SecondaryKey);
+			for (int i = 0; i < MainWindow.KeyChoiceNames.Length; i++) primaryKeyComboBox.Items.Add(MainWindow.KeyChoiceNames[i]);
+			primaryKeyComboBox.SelectedIndex = MainWindow.IndexOfKeyChoice(PrimaryKey);
+			for (int i = 0; i < MainWindow.KeyChoiceNames.Length; i++) secondaryKeyComboBox.Items.Add(MainWindow.KeyChoiceNames[i]);
+			secondaryKeyComboBox.SelectedIndex = MainWindow.IndexOfKeyChoice(SecondaryKey);
 		}
 		private void CancelButtonClick(object sender, EventArgs e)
 		{
@@ -90,8 +90,8 @@ namespace App
 			Precision = (byte)precisionUpDown.Value;
 			Width = (int)widthUpDown.Value;
 			Height = (int)heightUpDown.Value;
-			PrimaryKey = MainWindow.fc[primaryKeyComboBox.SelectedIndex];
-			SecondaryKey = MainWindow.fc[secondaryKeyComboBox.SelectedIndex];
+			PrimaryKey = MainWindow.KeyChoices[primaryKeyComboBox.SelectedIndex];
+			SecondaryKey = MainWindow.KeyChoices[secondaryKeyComboBox.SelectedIndex];
 			Close();
 		}
 		private void AddButtonClick(object sender, EventArgs e)

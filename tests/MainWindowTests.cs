@@ -11,8 +11,8 @@ public class MainWindowTests
 		{
 			Assert.True(window.Visible);
 			Assert.True(UI.Get<RichTextBox>(window, "editorBox").Visible);
-			Assert.Equal(Keys.P.ToString(), MainWindow.fd[MainWindow.fu(Keys.P)]);
-			Assert.Equal(26, MainWindow.fc.Length);
+			Assert.Equal(Keys.P.ToString(), MainWindow.KeyChoiceNames[MainWindow.IndexOfKeyChoice(Keys.P)]);
+			Assert.Equal(26, MainWindow.KeyChoices.Length);
 		});
 	}
 }

@@ -37,7 +37,7 @@ public class PreferencesTests
 				UI.Get<NumericUpDown>(form, "widthUpDown").Value = 200;
 				UI.Get<TabControl>(form, "tabControl").SelectedIndex = 1;
 				AddEntry(form, "abc");
-				UI.Get<ComboBox>(form, "primaryKeyComboBox").SelectedIndex = MainWindow.fu(Keys.A);
+				UI.Get<ComboBox>(form, "primaryKeyComboBox").SelectedIndex = MainWindow.IndexOfKeyChoice(Keys.A);
 				Assert.Equal(Keys.A.ToString(), UI.Get<TextBox>(form, "primaryKeyTextBox").Text);
 				UI.Click(form, "okButton");
 			});
@@ -50,8 +50,8 @@ public class PreferencesTests
 				Assert.Equal(200, UI.Get<NumericUpDown>(form, "widthUpDown").Value);
 				Assert.Equal(160, UI.Get<NumericUpDown>(form, "heightUpDown").Value);
 				Assert.Equal(new object[] { "ABC" }, UI.Get<ListBox>(form, "entriesListBox").Items.Cast<object>());
-				Assert.Equal(MainWindow.fu(Keys.A), UI.Get<ComboBox>(form, "primaryKeyComboBox").SelectedIndex);
-				Assert.Equal(MainWindow.fu(Keys.L), UI.Get<ComboBox>(form, "secondaryKeyComboBox").SelectedIndex);
+				Assert.Equal(MainWindow.IndexOfKeyChoice(Keys.A), UI.Get<ComboBox>(form, "primaryKeyComboBox").SelectedIndex);
+				Assert.Equal(MainWindow.IndexOfKeyChoice(Keys.L), UI.Get<ComboBox>(form, "secondaryKeyComboBox").SelectedIndex);
 				UI.Click(form, "cancelButton");
 			});
 			Assert.Equal(new object[] { "ABC" }, Held(window).Entries.ToArray());
@@ -92,7 +92,7 @@ public class PreferencesTests
 			OpenPreferences(window, form =>
 			{
 				UI.Get<CheckBox>(form, "showIconsCheckBox").Checked = false;
-				UI.Get<ComboBox>(form, "secondaryKeyComboBox").SelectedIndex = MainWindow.fu(Keys.P);
+				UI.Get<ComboBox>(form, "secondaryKeyComboBox").SelectedIndex = MainWindow.IndexOfKeyChoice(Keys.P);
 				UI.OnForm<Form>(warning => { Assert.IsNotType<PreferencesForm>(warning); warning.Close(); });
 				UI.Click(form, "okButton");
 				Assert.False(form.Changed);
