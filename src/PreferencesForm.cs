@@ -59,10 +59,10 @@ namespace App
 			playSoundsCheckBox.Checked = PlaySounds;
 			showIconsCheckBox.Checked = ShowIcons;
 			autoSaveCheckBox.Checked = AutoSave;
-			precisionUpDown.Value = (decimal)Precision;
-			widthUpDown.Value = (decimal)Width;
-			heightUpDown.Value = (decimal)Height;
-			for (int i = 0; i < Entries.Count; i++) entriesListBox.Items.Add((string)Entries[i]);
+			precisionUpDown.Value = Precision;
+			widthUpDown.Value = Width;
+			heightUpDown.Value = Height;
+			for (int i = 0; i < Entries.Count; i++) entriesListBox.Items.Add(Entries[i]);
 			for (int i = 0; i < MainWindow.KeyChoiceNames.Length; i++) primaryKeyComboBox.Items.Add(MainWindow.KeyChoiceNames[i]);
 			primaryKeyComboBox.SelectedIndex = MainWindow.IndexOfKeyChoice(PrimaryKey);
 			for (int i = 0; i < MainWindow.KeyChoiceNames.Length; i++) secondaryKeyComboBox.Items.Add(MainWindow.KeyChoiceNames[i]);
@@ -74,13 +74,9 @@ namespace App
 		}
 		private void OkButtonClick(object sender, EventArgs e)
 		{
-			int i = primaryKeyComboBox.SelectedIndex;
-			int j = secondaryKeyComboBox.SelectedIndex;
-			if (i == j)
+			if (primaryKeyComboBox.SelectedIndex == secondaryKeyComboBox.SelectedIndex)
 			{
-				string k = StringDecoder.DecodeString("");
-				string s = StringDecoder.DecodeString("");
-				MessageBox.Show(k, s, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(StringDecoder.DecodeString(""), StringDecoder.DecodeString(""), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			Changed = true;
